@@ -164,7 +164,7 @@ namespace demo201
             }));
         }
 
-        protected override void JalnoRenApiOnEventPlannerLoadComPletion(PlannerAndPlan data)
+        protected override void JalnoRenApiOnEventPlannerLoadComPletion(LishiwangLib.PlannerAndPlan data)
         {
         }
         private void JalnoRenApiOnEventPlannerLoadComPletion201(List<lotteryAndPlannerData> obj)
@@ -181,7 +181,7 @@ namespace demo201
             lotteryIds_Data = obj;
             userControl_Lottery = UserControl_DrowDown_lottery201.GetControl(obj);
             userControl_Lottery.eventLotteryCheck += UserControl_eventLotteryCheck;
-            LotteryPopup = new Popup(userControl_Lottery);
+            Invoke(new Action(() => { LotteryPopup = new Popup(userControl_Lottery); }));
         }
 
         private void UserControl_eventLotteryCheck(string obj)

@@ -84,6 +84,8 @@ namespace demo201
             // Resource DLL resolution is registered before any form is built, so assemblies that
             // are only loaded on first use can still be found.
             LoadResourceDll.LoadResourceDll.RegistDLL();
+            Socket.SocketBase.MsgBox = new MsgBox();
+            Socket.DataPackRecive.SocketSollaLioApi.MsgBox = new MessBox();
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
