@@ -261,7 +261,7 @@ namespace demo201
             {
                 btPlanner.Text = obj;
                 planPanel.Controls.Clear();
-                planPanel.Controls.Add(userControlPlan.First().Value);
+                planPanel.Controls.Add(userControlPlan[checkPlanGroup.Text]);
 
                 SocketSollaLioApi.GetPlanResult(lbNum.Tag.ToString(), btPlanner.Text);
             }

@@ -155,7 +155,7 @@ namespace Tests
             while (!condition())
             {
                 Assert.Null(failure);
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting");
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting; message boxes: " + string.Join(" | ", MessageBoxes()));
                 Thread.Sleep(50);
             }
         }
