@@ -98,11 +98,12 @@ namespace demo201
         protected void userDueHandle()
         {
             // The push arrives from the socket side, so closing is marshalled onto the UI thread.
-            // The form is closed before the message box, so the user cannot keep working behind
-            // it.
+            // The form is hidden before the message box, so the user cannot keep working behind
+            // it, and closed after it, because closing it ends the program.
             this.BeginInvoke(new Action(() => {
-                Close();
+                Hide();
                 MessageBox.Show("检测到重复登录，自动退出！");
+                Close();
                 Login.login.Close();
             }));
         }

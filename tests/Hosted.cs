@@ -66,6 +66,11 @@ namespace Tests
         {
             StartProgram();
             Type(user, password);
+            return Loaded();
+        }
+
+        public MainForm201 Loaded()
+        {
             WaitFor(() => Main != null && Ui(() => Get<ListView>(Main, "lvHistory").Items.Count > 0 && Main.allLable.Count > 0));
             return Main;
         }
@@ -162,20 +167,26 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (string text in MessageBoxes())
+            try
             {
-                Dismiss(text);
-            }
-            if (ui != null && ui.IsAlive)
-            {
-                Form first = (Form)Main ?? Login;
-                if (first != null && !first.IsDisposed)
+                foreach (string text in MessageBoxes())
                 {
-                    first.Invoke(new Action(first.Close));
+                    Dismiss(text);
                 }
-                ui.Join(10000);
+                if (ui != null && ui.IsAlive)
+                {
+                    Form first = (Form)Main ?? Login;
+                    if (first != null && !first.IsDisposed)
+                    {
+                        first.Invoke(new Action(first.Close));
+                    }
+                    ui.Join(10000);
+                }
             }
-            Server.Stop();
+            finally
+            {
+                Server.Stop();
+            }
         }
     }
 }

@@ -77,6 +77,8 @@ namespace Login
 
         private void SocketSollaLioApi_EventLoginCompletion()
         {
+            // A window logs in once; Mono raises no FormClosed for it once it is hidden.
+            SocketSollaLioApi.EventLoginCompletion -= SocketSollaLioApi_EventLoginCompletion;
             BeginInvoke(new Action(() =>
             {
                 IFormVersion form = new MainForm201();
