@@ -13,22 +13,6 @@ namespace Tests
 {
     public class AccountTests
     {
-        private static T Dialog<T>() where T : Form
-        {
-            Hosted.WaitFor(() => Application.OpenForms.OfType<T>().Any(i => i.Visible));
-            return Application.OpenForms.OfType<T>().First();
-        }
-
-        private static Form DarkLayer(MainForm201 main)
-        {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(i => i.Owner == main && i.BackColor == System.Drawing.Color.Black && i.Visible);
-        }
-
-        private static void Click(Form form, string button)
-        {
-            form.Invoke(new Action(() => form.Controls.OfType<Button>().First(i => i.Text == button).PerformClick()));
-        }
-
         [Fact]
         public void Recharge_opens_over_the_dark_layer_and_a_code_is_refused_with_the_server_message()
         {
@@ -36,14 +20,14 @@ namespace Tests
             {
                 MainForm201 main = host.LogIn();
                 host.Later(() => Hosted.Get<Button>(main, "btRecharge").PerformClick());
-                Recharge recharge = Dialog<Recharge>();
-                Assert.Same(DarkLayer(main), recharge.Owner);
+                Recharge recharge = Hosted.Dialog<Recharge>();
+                Assert.Same(Hosted.DarkLayer(main), recharge.Owner);
                 recharge.Invoke(new Action(() => Hosted.Get<TextBox>(recharge, "tbCode").Text = "ABCD-1234"));
-                Click(recharge, "充值");
+                Hosted.Click(recharge, "充值");
                 Hosted.Dismiss("充值卡无效或已被使用！");
                 Assert.Equal("已过期", SocketSollaLioApi.StrReTime);
                 recharge.Invoke(new Action(recharge.Close));
-                Hosted.WaitFor(() => host.Ui(() => DarkLayer(main) == null));
+                Hosted.WaitFor(() => host.Ui(() => Hosted.DarkLayer(main) == null));
             }
         }
 
@@ -56,8 +40,8 @@ namespace Tests
                 host.Ui(() => { Hosted.Call(main, "lbName_Click", Hosted.Get<Label>(main, "lbName"), EventArgs.Empty); return 0; });
                 var menu = Hosted.Popup<UserControl_DrowDown_User>();
                 host.Later(() => Hosted.Get<Button>(menu, "button2").PerformClick());
-                ChangePassword change = Dialog<ChangePassword>();
-                Assert.Same(DarkLayer(main), change.Owner);
+                ChangePassword change = Hosted.Dialog<ChangePassword>();
+                Assert.Same(Hosted.DarkLayer(main), change.Owner);
                 void Change(string old)
                 {
                     change.Invoke(new Action(() =>
@@ -65,7 +49,7 @@ namespace Tests
                         Hosted.Get<TextBox>(change, "tbOld").Text = old;
                         Hosted.Get<TextBox>(change, "tbNew").Text = "654321";
                     }));
-                    Click(change, "修改");
+                    Hosted.Click(change, "修改");
                 }
                 Change("bad");
                 Hosted.Dismiss("旧密码错误");

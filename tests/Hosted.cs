@@ -119,6 +119,25 @@ namespace Tests
             o.GetType().GetMethod(method, Any).Invoke(o, args);
         }
 
+        public static T Dialog<T>() where T : Form
+        {
+            WaitFor(() => Application.OpenForms.OfType<T>().Any(i => i.Visible));
+            return Application.OpenForms.OfType<T>().First(i => i.Visible);
+        }
+
+        /// <summary>
+        /// The layer that darkens the plan window under a dialog.
+        /// </summary>
+        public static Form DarkLayer(MainForm201 main)
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(i => i.Owner == main && i.BackColor == System.Drawing.Color.Black && i.Visible);
+        }
+
+        public static void Click(Form form, string button)
+        {
+            form.Invoke(new Action(() => form.Controls.OfType<Button>().First(i => i.Text == button).PerformClick()));
+        }
+
         /// <summary>
         /// The texts of the message boxes that are open now.
         /// </summary>
