@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -24,6 +25,7 @@ namespace Tests
 
         public readonly Server Server;
         private Thread ui;
+        private readonly List<IAsyncResult> clicks = new List<IAsyncResult>();
         private static Exception failure;
 
         public Hosted()
@@ -98,7 +100,7 @@ namespace Tests
         /// </summary>
         public void Later(Action a)
         {
-            ((Control)Main ?? Login).BeginInvoke(a);
+            clicks.Add(((Control)Main ?? Login).BeginInvoke(a));
         }
 
         public static T Get<T>(object o, string field)
@@ -192,6 +194,9 @@ namespace Tests
                 {
                     Dismiss(text);
                 }
+                // A dialog's click must have returned before the window closes, as it has when a
+                // user clicks.
+                Assert.All(clicks, i => Assert.True(i.AsyncWaitHandle.WaitOne(10000)));
                 if (ui != null && ui.IsAlive)
                 {
                     Form first = (Form)Main ?? Login;
@@ -199,7 +204,7 @@ namespace Tests
                     {
                         first.Invoke(new Action(first.Close));
                     }
-                    ui.Join(10000);
+                    Assert.True(ui.Join(10000), "the program did not end");
                 }
             }
             finally

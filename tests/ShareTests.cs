@@ -52,6 +52,7 @@ namespace Tests
                 Hosted.WaitFor(() => host.Ui(() => Hosted.Get<Label>(main, "lbStage").Text) == "第" + (long.Parse(period) + 1) + "期");
                 Assert.Equal(pushed, File.ReadAllText(ticked));
                 share.Invoke(new Action(share.Close));
+                Hosted.WaitFor(() => host.Ui(() => Hosted.DarkLayer(main) == null));
             }
         }
 
