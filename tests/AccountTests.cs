@@ -22,11 +22,11 @@ namespace Tests
                 host.Later(() => Hosted.Get<Button>(main, "btRecharge").PerformClick());
                 Recharge recharge = Hosted.Dialog<Recharge>();
                 Assert.Same(Hosted.DarkLayer(main), recharge.Owner);
-                recharge.Invoke(new Action(() => Hosted.Get<TextBox>(recharge, "tbCode").Text = "ABCD-1234"));
+                Hosted.On(recharge, new Action(() => Hosted.Get<TextBox>(recharge, "tbCode").Text = "ABCD-1234"));
                 Hosted.Click(recharge, "充值");
                 Hosted.Dismiss("充值卡无效或已被使用！");
                 Assert.Equal("已过期", SocketSollaLioApi.StrReTime);
-                recharge.Invoke(new Action(recharge.Close));
+                Hosted.On(recharge, new Action(recharge.Close));
                 Hosted.WaitFor(() => host.Ui(() => Hosted.DarkLayer(main) == null));
             }
         }
@@ -44,7 +44,7 @@ namespace Tests
                 Assert.Same(Hosted.DarkLayer(main), change.Owner);
                 void Change(string old)
                 {
-                    change.Invoke(new Action(() =>
+                    Hosted.On(change, new Action(() =>
                     {
                         Hosted.Get<TextBox>(change, "tbOld").Text = old;
                         Hosted.Get<TextBox>(change, "tbNew").Text = "654321";
@@ -75,7 +75,7 @@ namespace Tests
             using (var host = new Hosted())
             {
                 MainForm201 main = host.LogIn();
-                using (var other = new TcpClient(ConfigurationManager.AppSettings["ServerHost"], host.Server.Port))
+                using (var other = new TcpClient(ConfigurationManager.AppSettings["ServerHost"], host.Server.Port) { ReceiveTimeout = 15000 })
                 {
                     var writer = new StreamWriter(other.GetStream()) { AutoFlush = true };
                     writer.WriteLine("{\"api\":\"login\",\"user\":\"test\",\"password\":\"123456\",\"softId\":\"201\"}");

@@ -91,8 +91,17 @@ namespace Tests
 
         public T Ui<T>(Func<T> f)
         {
-            Control on = (Control)Main ?? Login;
-            return (T)on.Invoke(f);
+            return (T)On((Control)Main ?? Login, f);
+        }
+
+        /// <summary>
+        /// Runs d on the thread of control, and fails where that thread does not answer.
+        /// </summary>
+        public static object On(Control control, Delegate d)
+        {
+            IAsyncResult call = control.BeginInvoke(d);
+            Assert.True(call.AsyncWaitHandle.WaitOne(15000), "the UI thread did not answer");
+            return control.EndInvoke(call);
         }
 
         /// <summary>
@@ -137,7 +146,7 @@ namespace Tests
 
         public static void Click(Form form, string button)
         {
-            form.Invoke(new Action(() => form.Controls.OfType<Button>().First(i => i.Text == button).PerformClick()));
+            On(form, new Action(() => form.Controls.OfType<Button>().First(i => i.Text == button).PerformClick()));
         }
 
         /// <summary>
@@ -156,7 +165,7 @@ namespace Tests
         {
             WaitFor(() => MessageBoxes().Contains(text));
             Form box = Application.OpenForms.Cast<Form>().First(i => i.GetType().Name == "MessageBoxForm" && Get<string>(i, "msgbox_text") == text);
-            box.Invoke(new Action(box.Close));
+            On(box, new Action(box.Close));
         }
 
         /// <summary>
@@ -202,7 +211,7 @@ namespace Tests
                     Form first = (Form)Main ?? Login;
                     if (first != null && !first.IsDisposed)
                     {
-                        first.Invoke(new Action(first.Close));
+                        On(first, new Action(first.Close));
                     }
                     Assert.True(ui.Join(10000), "the program did not end");
                 }

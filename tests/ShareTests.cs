@@ -33,8 +33,8 @@ namespace Tests
                 ShareToQQ share = Hosted.Dialog<ShareToQQ>();
                 Assert.Same(Hosted.DarkLayer(main), share.Owner);
                 CheckedListBox groups = Hosted.Get<CheckedListBox>(share, "clbGroups");
-                Assert.Equal(new[] { "群A", "群B" }, share.Invoke(new Func<string[]>(() => groups.Items.Cast<string>().ToArray())));
-                share.Invoke(new Action(() => groups.SetItemChecked(0, true)));
+                Assert.Equal(new[] { "群A", "群B" }, (string[])Hosted.On(share, new Func<string[]>(() => groups.Items.Cast<string>().ToArray())));
+                Hosted.On(share, new Action(() => groups.SetItemChecked(0, true)));
                 Hosted.Click(share, "开始推送");
                 Assert.True(host.Ui(() => main.QQPushing && Hosted.Get<Label>(main, "lbPushiing").Visible));
 
@@ -51,7 +51,7 @@ namespace Tests
                 host.Server.Draw("pk10");
                 Hosted.WaitFor(() => host.Ui(() => Hosted.Get<Label>(main, "lbStage").Text) == "第" + (long.Parse(period) + 1) + "期");
                 Assert.Equal(pushed, File.ReadAllText(ticked));
-                share.Invoke(new Action(share.Close));
+                Hosted.On(share, new Action(share.Close));
                 Hosted.WaitFor(() => host.Ui(() => Hosted.DarkLayer(main) == null));
             }
         }

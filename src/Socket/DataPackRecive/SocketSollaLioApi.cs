@@ -127,18 +127,44 @@ namespace Socket.DataPackRecive
         {
             planNum = num;
             Planner = planner;
-            Send("getPlanResult", new { num, planner, plans = checkPlans.ToList(), all = true });
+            Send("getPlanResult", new { num, planner, plans = CheckPlans(), all = true });
         }
 
         public static void GetOnePlanResult(string num, string planner, string plan)
         {
-            checkPlans.Add(plan);
+            lock (checkPlans)
+            {
+                checkPlans.Add(plan);
+            }
             Send("getPlanResult", new { num, planner, plans = new[] { plan }, all = false });
         }
 
-        public static void RemoveCheckPlan(string plan) => checkPlans.Remove(plan);
+        public static void RemoveCheckPlan(string plan)
+        {
+            lock (checkPlans)
+            {
+                checkPlans.Remove(plan);
+            }
+        }
 
-        public static void RemoveCheckPlanAll() => checkPlans.Clear();
+        public static void RemoveCheckPlanAll()
+        {
+            lock (checkPlans)
+            {
+                checkPlans.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The checked plans; the UI thread changes them while the receiving thread reads them.
+        /// </summary>
+        private static List<string> CheckPlans()
+        {
+            lock (checkPlans)
+            {
+                return checkPlans.ToList();
+            }
+        }
 
         public static void ExitLogin()
         {
@@ -200,7 +226,7 @@ namespace Socket.DataPackRecive
                         bool all = (bool)reply["all"];
                         if (reply["expired"] != null)
                         {
-                            EventPlanResultUserExpired?.Invoke(checkPlans.ToList(), (string)reply["expired"], all);
+                            EventPlanResultUserExpired?.Invoke(CheckPlans(), (string)reply["expired"], all);
                         }
                         else if (all)
                         {
