@@ -13,7 +13,7 @@ namespace PopupTool
             Padding = Padding.Empty;
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             // Mono's finalizer of the host disposes the hosted control off the UI thread, which
-            // crashes the program; the control is disposed with its form instead.
+            // crashes the program, so the host is kept out of finalization.
             GC.SuppressFinalize(host);
             Items.Add(host);
         }
