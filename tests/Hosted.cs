@@ -36,7 +36,7 @@ namespace Tests
             MainFormBase.planData = new PlanData();
         }
 
-        public Login.Login Login => Application.OpenForms.OfType<Login.Login>().FirstOrDefault();
+        public Login.Login Login => Forms().OfType<Login.Login>().FirstOrDefault();
 
         public MainForm201 Main => (MainForm201)MainFormBase.mainForm;
 
@@ -130,10 +130,27 @@ namespace Tests
             o.GetType().GetMethod(method, Any).Invoke(o, args);
         }
 
+        /// <summary>
+        /// The open forms, read again where the UI thread changed them during the read.
+        /// </summary>
+        private static Form[] Forms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+        }
+
         public static T Dialog<T>() where T : Form
         {
-            WaitFor(() => Application.OpenForms.OfType<T>().Any(i => i.Visible));
-            return Application.OpenForms.OfType<T>().First(i => i.Visible);
+            WaitFor(() => Forms().OfType<T>().Any(i => i.Visible));
+            return Forms().OfType<T>().First(i => i.Visible);
         }
 
         /// <summary>
@@ -141,7 +158,7 @@ namespace Tests
         /// </summary>
         public static Form DarkLayer(MainForm201 main)
         {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(i => i.Owner == main && i.BackColor == System.Drawing.Color.Black && i.Visible);
+            return Forms().FirstOrDefault(i => i.Owner == main && i.BackColor == System.Drawing.Color.Black && i.Visible);
         }
 
         public static void Click(Form form, string button)
@@ -154,7 +171,7 @@ namespace Tests
         /// </summary>
         public static string[] MessageBoxes()
         {
-            return Application.OpenForms.Cast<Form>().Where(i => i.GetType().Name == "MessageBoxForm" && i.Visible)
+            return Forms().Where(i => i.GetType().Name == "MessageBoxForm" && i.Visible)
                 .Select(i => Get<string>(i, "msgbox_text")).ToArray();
         }
 
@@ -164,7 +181,7 @@ namespace Tests
         public static void Dismiss(string text)
         {
             WaitFor(() => MessageBoxes().Contains(text));
-            Form box = Application.OpenForms.Cast<Form>().First(i => i.GetType().Name == "MessageBoxForm" && Get<string>(i, "msgbox_text") == text);
+            Form box = Forms().First(i => i.GetType().Name == "MessageBoxForm" && Get<string>(i, "msgbox_text") == text);
             On(box, new Action(box.Close));
         }
 
