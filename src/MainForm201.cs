@@ -173,7 +173,7 @@ namespace demo201
             Invoke(new Action(() => { btLottery.Text = lotteryIds_Data.First().Lottery_name; }));
             var CheckLotteryid = lotteryIds_Data.Find((i) => i.Lottery_name == btLottery.Text).Lottery_id;
             _ = obj.First(i => i.lotteryId == CheckLotteryid).lotteryData;
-            userControl_Lottery.CheckLottery(lotteryIds_Data.First().Lottery_id);
+            Invoke(new Action(() => userControl_Lottery.CheckLottery(lotteryIds_Data.First().Lottery_id)));
         }
 
         private void JalnoRenApi_EventLotteryIdLoadComPletion(List<LotteryId> obj)
@@ -475,6 +475,11 @@ namespace demo201
             allLable.Clear();
             int Step = 0;
             int stepLength = 70;
+            float dpiX;
+            using (Graphics graphics = CreateGraphics())
+            {
+                dpiX = graphics.DpiX;
+            }
             if (point.Count() >= 9)
             {
                 stepLength = 60;
@@ -491,7 +496,7 @@ namespace demo201
                     BackColor = Color.Transparent,
                     Text = one,
                     TextAlign = ContentAlignment.MiddleCenter,
-                    Font = new Font("微软雅黑", 1632 / CreateGraphics().DpiX),
+                    Font = new Font("微软雅黑", 1632 / dpiX),
                     ForeColor = Color.White,
                 };
                 Step += stepLength;

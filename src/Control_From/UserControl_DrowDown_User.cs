@@ -53,7 +53,10 @@ namespace demo201.Control_From
             t.Start();
 
             // Blocks until the dialog closes; owned by the overlay so it sits on top of it.
-            new Recharge {ShowInTaskbar = false}.ShowDialog(darkLayer);
+            using (var recharge = new Recharge {ShowInTaskbar = false})
+            {
+                recharge.ShowDialog(darkLayer);
+            }
 
             // Closing raises FormClosing, which runs CloseA and fades the overlay out first.
             darkLayer.Close();
@@ -110,7 +113,10 @@ namespace demo201.Control_From
             var t = new Thread(OpacityUp);
             t.Start();
 
-            new ChangePassword {ShowInTaskbar = false}.ShowDialog(darkLayer);
+            using (var changePassword = new ChangePassword {ShowInTaskbar = false})
+            {
+                changePassword.ShowDialog(darkLayer);
+            }
 
             darkLayer.Close();
         }

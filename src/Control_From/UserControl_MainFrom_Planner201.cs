@@ -47,6 +47,11 @@ namespace demo201.Control_From
         private readonly Image picDown = Resources.bt_planDown;
 
         /// <summary>
+        /// 按键的字体,所有按键共用一个
+        /// </summary>
+        private static readonly Font btFont = new Font("微软雅黑", 12F);
+
+        /// <summary>
         /// 当前选中的计划按钮
         /// </summary>
         private Button checkButton = new Button();
@@ -89,7 +94,7 @@ namespace demo201.Control_From
                         new Point(point.X + (i%widthrBranch)*(btWidth + 1), point.Y + (i/widthrBranch)*(btHeigth + 1)),
                     BackgroundImage = pic,
                     BackgroundImageLayout = ImageLayout.Stretch,
-                    Font = new Font("微软雅黑", 12F),
+                    Font = btFont,
                     Text = s
                 };
 
@@ -121,8 +126,9 @@ namespace demo201.Control_From
         private void Bt_MouseLeave(object sender, EventArgs e)
         {
             var bt = (Button) sender;
-            // Only the hover image is undone, so the selected button keeps its pressed image.
-            if (bt.BackgroundImage == picEnter)
+            // The hover image, and the pressed image of a button pressed but not clicked, are undone;
+            // the selected button keeps its pressed image.
+            if (bt.BackgroundImage == picEnter || (bt != checkButton && bt.BackgroundImage == picDown))
             {
                 bt.BackgroundImage = pic;
             }
@@ -146,9 +152,12 @@ namespace demo201.Control_From
         private void Bt_MouseDown(object sender, MouseEventArgs e)
         {
             var bt = (Button) sender;
-            // The pressed image shows on mouse down; the selection itself changes only in
-            // Bt_Click.
-            bt.BackgroundImage = picDown;
+            // The pressed image shows on a left mouse down, the only press that clicks; the
+            // selection itself changes only in Bt_Click.
+            if (e.Button == MouseButtons.Left)
+            {
+                bt.BackgroundImage = picDown;
+            }
         }
 
         /// <summary>
@@ -161,9 +170,9 @@ namespace demo201.Control_From
             // raises nothing.
             if (checkButton.Text != bt.Text)
             {
-                // The new button already shows picDown from Bt_MouseDown; only the old one is
-                // reset.
+                // The new button may have lost picDown when the mouse left it while pressed.
                 checkButton.BackgroundImage = pic;
+                bt.BackgroundImage = picDown;
                 checkButton = bt;
 
                 //向主程序发送选中的计划
