@@ -131,21 +131,23 @@ namespace Tests
         }
 
         /// <summary>
-        /// The open forms, read again where the UI thread changed them during the read.
+        /// Reads a collection that the UI thread may change meanwhile, again where it did.
         /// </summary>
-        private static Form[] Forms()
+        private static T Read<T>(Func<T> read)
         {
             while (true)
             {
                 try
                 {
-                    return Application.OpenForms.Cast<Form>().ToArray();
+                    return read();
                 }
                 catch (InvalidOperationException)
                 {
                 }
             }
         }
+
+        private static Form[] Forms() => Read(() => Application.OpenForms.Cast<Form>().ToArray());
 
         public static T Dialog<T>() where T : Form
         {
@@ -194,8 +196,8 @@ namespace Tests
             WaitFor(() =>
             {
                 var strips = (IList)typeof(ToolStripManager).GetField("toolstrips", Any).GetValue(null);
-                found = strips.Cast<WeakReference>().Select(i => i.Target).OfType<ToolStripDropDown>().Where(i => i.Visible)
-                    .SelectMany(i => i.Items.OfType<ToolStripControlHost>()).Select(i => i.Control).OfType<T>().LastOrDefault();
+                found = Read(() => strips.Cast<WeakReference>().Select(i => i.Target).OfType<ToolStripDropDown>().Where(i => i.Visible)
+                    .SelectMany(i => i.Items.OfType<ToolStripControlHost>()).Select(i => i.Control).OfType<T>().LastOrDefault());
                 return found != null;
             });
             return found;
