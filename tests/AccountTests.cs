@@ -39,7 +39,7 @@ namespace Tests
                 MainForm201 main = host.LogIn();
                 host.Ui(() => { Hosted.Call(main, "lbName_Click", Hosted.Get<Label>(main, "lbName"), EventArgs.Empty); return 0; });
                 var menu = Hosted.Popup<UserControl_DrowDown_User>();
-                host.Later(() => Hosted.Get<Button>(menu, "button2").PerformClick());
+                host.Later(() => Hosted.Get<Button>(menu, "btChangePassword").PerformClick());
                 ChangePassword change = Hosted.Dialog<ChangePassword>();
                 Assert.Same(Hosted.DarkLayer(main), change.Owner);
                 void Change(string old)

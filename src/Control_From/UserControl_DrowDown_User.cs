@@ -21,7 +21,8 @@ namespace demo201.Control_From
         #region 时间充值设置界面
 
         /// <summary>
-        /// Shared by both dialogs; OpacityUp and CloseA act on whichever overlay was created last.
+        /// Shared by both dialogs; OpacityUp and OpacityDown act on whichever overlay was created
+        /// last.
         /// </summary>
         private Form darkLayer;
 
@@ -42,7 +43,7 @@ namespace demo201.Control_From
                 ShowIcon = false,
                 ShowInTaskbar = false
             };
-            darkLayer.FormClosing += CloseA;
+            darkLayer.FormClosing += OpacityDown;
             // Owned by the main window and given its size and location, so it covers it and stays
             // above it.
             darkLayer.Show(_mainFrom);//显示最低层变暗图层
@@ -58,7 +59,7 @@ namespace demo201.Control_From
                 recharge.ShowDialog(darkLayer);
             }
 
-            // Closing raises FormClosing, which runs CloseA and fades the overlay out first.
+            // Closing raises FormClosing, which runs OpacityDown and fades the overlay out first.
             darkLayer.Close();
         }
 
@@ -80,7 +81,7 @@ namespace demo201.Control_From
         /// Runs on the UI thread, so Opacity is set directly and the sleeps hold the UI for the
         /// fade.
         /// </summary>
-        private void CloseA(object sender, FormClosingEventArgs e)
+        private void OpacityDown(object sender, FormClosingEventArgs e)
         {
             while (darkLayer.Opacity > 0)
             {
@@ -92,7 +93,7 @@ namespace demo201.Control_From
         /// <summary>
         /// 修改密码界面按键
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btChangePassword_Click(object sender, EventArgs e)
         {
             //创建最低层的变暗图层
            darkLayer = new Form
@@ -106,7 +107,7 @@ namespace demo201.Control_From
                 ShowIcon = false,
                 ShowInTaskbar = false
             };
-            darkLayer.FormClosing += CloseA;
+            darkLayer.FormClosing += OpacityDown;
             darkLayer.Show(_mainFrom);//显示最低层变暗图层
 
             //开启图变暗的线程动画
@@ -135,7 +136,7 @@ namespace demo201.Control_From
 
         private Button btRechanrge;
 
-        private Button button2;
+        private Button btChangePassword;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -157,7 +158,7 @@ namespace demo201.Control_From
         private void InitializeComponent()
         {
             btRechanrge = new Button();
-            button2 = new Button();
+            btChangePassword = new Button();
             SuspendLayout();
             // 
             // btRechanrge
@@ -173,25 +174,25 @@ namespace demo201.Control_From
             btRechanrge.UseVisualStyleBackColor = true;
             btRechanrge.Click += btRechanrge_Click;
             // 
-            // button2
+            // btChangePassword
             // 
-            button2.FlatAppearance.BorderSize = 0;
-            button2.FlatStyle = FlatStyle.Flat;
-            button2.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
-            button2.Location = new Point(0, 37);
-            button2.Name = "button2";
-            button2.Size = new Size(150, 23);
-            button2.TabIndex = 1;
-            button2.Text = "修改密码";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += button2_Click;
+            btChangePassword.FlatAppearance.BorderSize = 0;
+            btChangePassword.FlatStyle = FlatStyle.Flat;
+            btChangePassword.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
+            btChangePassword.Location = new Point(0, 37);
+            btChangePassword.Name = "btChangePassword";
+            btChangePassword.Size = new Size(150, 23);
+            btChangePassword.TabIndex = 1;
+            btChangePassword.Text = "修改密码";
+            btChangePassword.UseVisualStyleBackColor = true;
+            btChangePassword.Click += btChangePassword_Click;
             // 
             // UserControl_DrowDown_User
             // 
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
-            Controls.Add(button2);
+            Controls.Add(btChangePassword);
             Controls.Add(btRechanrge);
             Name = "UserControl_DrowDown_User";
             Size = new Size(150, 68);
