@@ -186,7 +186,7 @@ namespace demo201
 
         private void UserControl_eventLotteryCheck(string obj)
         {
-            planData.Dis();
+            planData.Clear();
 
             LotteryPopup.Close();
             SocketSollaLioApi.lotteryId = obj;
@@ -248,7 +248,7 @@ namespace demo201
                 checkPlanGroup = planGroups.First();
                 planPanel.Controls.Add(userControlPlan[planGroups.First().Text]);
             }));
-            planData.Dis();
+            planData.Clear();
             SocketSollaLioApi.Planner = btPlanner.Text;
             SocketSollaLioApi.NewPlay(true);
             SocketSollaLioApi.HistoryPlay();

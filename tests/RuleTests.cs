@@ -53,7 +53,7 @@ namespace Tests
             data.Add(new PlanResult { planname = "a", plan = "3" });
             data.Remove("b");
             data.SetAllPlan(new List<PlanResult> { new PlanResult { planname = "c", plan = "4" } });
-            data.Dis();
+            data.Clear();
             Assert.Equal(new[] { "a\r\n1\r\n", "a\r\n1\r\nb\r\n2\r\n", "b\r\n2\r\na\r\n3\r\n", "a\r\n3\r\n", "c\r\n4\r\n", "" }, views);
         }
     }

@@ -104,7 +104,7 @@ namespace Socket.DataPackRecive
             PlanDataChange?.Invoke(this);
         }
 
-        public void Dis()
+        public void Clear()
         {
             SetAllPlan(new List<PlanResult>());
         }
