@@ -270,9 +270,9 @@ namespace demo201
             this.btLottery.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btLottery.UseVisualStyleBackColor = true;
             this.btLottery.Click += new System.EventHandler(this.BtLottery_Click);
-            this.btLottery.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button1_MouseDown);
-            this.btLottery.MouseEnter += new System.EventHandler(this.button1_MouseEnter);
-            this.btLottery.MouseLeave += new System.EventHandler(this.button1_MouseLeave);
+            this.btLottery.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btCheckList_MouseDown);
+            this.btLottery.MouseEnter += new System.EventHandler(this.btCheckList_MouseEnter);
+            this.btLottery.MouseLeave += new System.EventHandler(this.btCheckList_MouseLeave);
             // 
             // lbStage
             // 
@@ -349,9 +349,9 @@ namespace demo201
             this.btPlanner.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btPlanner.UseVisualStyleBackColor = true;
             this.btPlanner.Click += new System.EventHandler(this.BtPlanner_Click);
-            this.btPlanner.MouseDown += new System.Windows.Forms.MouseEventHandler(this.button1_MouseDown);
-            this.btPlanner.MouseEnter += new System.EventHandler(this.button1_MouseEnter);
-            this.btPlanner.MouseLeave += new System.EventHandler(this.button1_MouseLeave);
+            this.btPlanner.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btCheckList_MouseDown);
+            this.btPlanner.MouseEnter += new System.EventHandler(this.btCheckList_MouseEnter);
+            this.btPlanner.MouseLeave += new System.EventHandler(this.btCheckList_MouseLeave);
             // 
             // lbNum
             // 

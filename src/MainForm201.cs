@@ -511,20 +511,20 @@ namespace demo201
             MessageBox.Show(UserConfig.ServerConfigs.Find((i) => i.key == "GroupSendReadMe").value);
         }
 
-        private void button1_MouseEnter(object sender, EventArgs e)
+        private void btCheckList_MouseEnter(object sender, EventArgs e)
         {
 
             Button bt = (Button)sender;
             bt.BackgroundImage = Resources.bt_CheckList_Enter;
         }
 
-        private void button1_MouseLeave(object sender, EventArgs e)
+        private void btCheckList_MouseLeave(object sender, EventArgs e)
         {
             Button bt = (Button)sender;
             bt.BackgroundImage = Resources.bt_CheckList;
         }
 
-        private void button1_MouseDown(object sender, MouseEventArgs e)
+        private void btCheckList_MouseDown(object sender, MouseEventArgs e)
         {
             Button bt = (Button)sender;
             bt.BackgroundImage = Resources.bt_CheckList_Down;
@@ -709,7 +709,7 @@ namespace demo201
             Clipboard.SetDataObject(tbPlanData.Text);
             ((Label)sender).Text = "复制完成！";
         }
-        private static void StarLink(string link)
+        private static void StartLink(string link)
         {
             try
             {
@@ -731,7 +731,7 @@ namespace demo201
 
         private void llabQGroup_Click(object sender, EventArgs e)
         {
-            StarLink((sender as LinkLabel).Links[0].LinkData.ToString());
+            StartLink((sender as LinkLabel).Links[0].LinkData.ToString());
         }
 
         protected override void JalnoRenApi_EventCustomerServiceQQLoadComPlention(CustomerServiceQQ obj)
