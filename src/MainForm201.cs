@@ -120,14 +120,13 @@ namespace demo201
 
         protected override void JalnoRenApiOnEventSoftAdLoadComPlention(List<Softad> data)
         {
-            List<Softad> softad = data;
             BeginInvoke(new Action(() =>
             {
-                if (softad.Any())
+                if (data.Any())
                 {
                     try
                     {
-                        web.Navigate(softad[0]?.imgpath ?? "");
+                        web.Navigate(data[0]?.imgpath ?? "");
                     }
                     catch (Exception e)
                     {
@@ -408,7 +407,7 @@ namespace demo201
                     lvHistory.SmallImageList = imageList;
                     string str1 = null;
                     foreach (string str2 in historyPlay.number.Split(','))
-                        str1 = str1 + str2.ToString().PadLeft(2, '0') + " ";
+                        str1 = str1 + str2.PadLeft(2, '0') + " ";
                     listViewItem.SubItems.AddRange(new ListViewItem.ListViewSubItem[1]
                     {
               new ListViewItem.ListViewSubItem()
